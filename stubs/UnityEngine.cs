@@ -41,9 +41,7 @@ public class MonoBehaviour : Object
 
     public MonoBehaviour() => behaviours.Add(this);
 
-    public void StartCoroutine(IEnumerator routine) => Resume(routine);
-
-    static void Resume(IEnumerator routine)
+    public static void StartCoroutine(IEnumerator routine)
     {
         if (routine.MoveNext())
         {
@@ -67,7 +65,7 @@ public class MonoBehaviour : Object
         foreach (var r in routines.Where(r => r.at <= Time.time).ToList())
         {
             routines.Remove(r);
-            Resume(r.routine);
+            StartCoroutine(r.routine);
         }
     }
 

@@ -30,7 +30,7 @@ public class GameTests
         new SpawnBlocks { NumToSpawn = 2, blocksprefab = new[] { new GameObject { name = "C" } } };
         new SpawnBlocks { NumToSpawn = 3, blocksprefab = new GameObject[0] };
         MonoBehaviour.PlayFrame(0.5f);
-        var blocks = Object.Instantiated.Where(o => o.name != "C(Clone)").TakeLast(3).ToList();
+        var blocks = Object.Instantiated.Where(o => o.name == "A(Clone)" || o.name == "B(Clone)").ToList();
         Assert.Equal(new[] { 8.57f, 116.07f, 223.57f }, blocks.Select(o => o.transform.position.z));
         Assert.NotEqual(blocks[0].name, blocks[1].name);
         Assert.NotEqual(blocks[1].name, blocks[2].name);
