@@ -16,6 +16,7 @@ public class SettingsManager : MonoBehaviour
         if (firstload == 0)
         {
             volume = 1;
+            PlayerPrefs.SetInt("volume", 1);
         }
         else
         {

@@ -64,6 +64,8 @@ public class GameTests
         var toggle = new Toggle { isOn = true };
         var first = new SettingsManager { Soundtoggle = toggle };
         MonoBehaviour.PlayFrame(0.5f);
+        new SettingsManager { Soundtoggle = toggle };
+        MonoBehaviour.PlayFrame(0.5f);
         Assert.False(toggle.isOn);
 
         toggle.isOn = true;
