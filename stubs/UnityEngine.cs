@@ -114,10 +114,9 @@ public enum ForceMode { Impulse }
 
 public class Rigidbody : Component
 {
-    public float mass = 1;
     public Vector3 velocity;
 
-    public void AddForce(Vector3 force, ForceMode mode) => velocity += force * (1 / mass);
+    public void AddForce(Vector3 force, ForceMode mode) => velocity += force;
 }
 
 public enum TouchPhase { Began, Stationary }
