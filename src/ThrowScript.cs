@@ -27,14 +27,14 @@ public class ThrowScript : MonoBehaviour
                 if (myTouch.phase == TouchPhase.Began)
                 {
                     // The ray through the tapped screen point aims the throw toward the tap.
-                    Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
+                    Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 
                     randomnum = Random.Range(0, projectile.Length); //range is getting from 0 up to but not incluing the last number
-                    GameObject projectile2 = Instantiate(projectile[randomnum], SpawnPoint.position, Quaternion.identity);
-                    projectile2.transform.Rotate(0, 0, UnityEngine.Random.Range(0, 360));
+                    GameObject present = Instantiate(projectile[randomnum], SpawnPoint.position, Quaternion.identity);
+                    present.transform.Rotate(0, 0, UnityEngine.Random.Range(0, 360));
                     // An impulse applies the whole speed change at once, scaled by the present's
                     // mass.
-                    projectile2.GetComponent<Rigidbody>().AddForce(ray1.direction * bulletSpeed, ForceMode.Impulse);
+                    present.GetComponent<Rigidbody>().AddForce(ray.direction * bulletSpeed, ForceMode.Impulse);
 
                     CountScript.SubtractNumToCOunt(1);
                 }
