@@ -31,7 +31,7 @@ public class ThrowScript : MonoBehaviour
 
                     randomnum = Random.Range(0, projectile.Length); //range is getting from 0 up to but not incluing the last number
                     GameObject present = Instantiate(projectile[randomnum], SpawnPoint.position, Quaternion.identity);
-                    present.transform.Rotate(0, 0, UnityEngine.Random.Range(0, 360));
+                    present.transform.Rotate(0, 0, Random.Range(0, 360));
                     // An impulse applies the whole speed change at once, scaled by the present's
                     // mass.
                     present.GetComponent<Rigidbody>().AddForce(ray.direction * bulletSpeed, ForceMode.Impulse);
