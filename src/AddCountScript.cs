@@ -4,7 +4,7 @@ public class AddCountScript : MonoBehaviour
 {
     public int PresentCount;
 
-    public void SubtractNumToCOunt(int num)
+    public void SubtractNumToCount(int num)
     {
         PresentCount -= num;
     }

@@ -36,7 +36,7 @@ public class ThrowScript : MonoBehaviour
                     // mass.
                     present.GetComponent<Rigidbody>().AddForce(ray.direction * bulletSpeed, ForceMode.Impulse);
 
-                    CountScript.SubtractNumToCOunt(1);
+                    CountScript.SubtractNumToCount(1);
                 }
             }
         }
